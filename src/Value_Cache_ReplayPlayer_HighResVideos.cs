@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Backend.Network.ProtocolSdk;
+
+[DataContract]
+public sealed class Range
+{
+    [DataMember]
+    public ulong currentFrameId { get; set; }
+    [DataMember]
+    public ulong outFrameId { get; set; }
+}
+
+[DataContract]
+public sealed class Value_Cache_ReplayPlayer_HighResVideo : IBackendNotification
+{
+    public Value_Cache_ReplayPlayer_HighResVideo() => Key = BroadcastInfoKey.Cache_ReplayPlayer_HighResVideo;
+
+    [DataMember]
+    public Range[] ranges { get; set; }
+
+    internal override void Decode(byte[] data, ref int offset)
+    {
+        Size = BitConverter.ToInt32(data, offset);
+        offset += Const.SizeofInt32;
+        int limit = BitConverter.ToInt32(data, offset);
+        offset += Const.SizeofInt32;
+        if (limit < 0 || limit > (data.Length - offset) / 16)
+            throw new ArgumentOutOfRangeException(nameof(data));
+        ranges = new Range[limit];
+        for (int i = 0; i < limit; i++)
+        {
+            ranges[i] = new Range
+            {
+                currentFrameId = BitConverter.ToUInt64(data, offset),
+                outFrameId = BitConverter.ToUInt64(data, offset + 8)
+            };
+            offset += 16;
+        }
+    }
+}
