@@ -63,7 +63,7 @@ namespace Backend.Network.ProtocolSdk
             // The zero-filled buffer keeps the field at 520 bytes even when szLastMsg is null or
             // short. The unused tail stays NUL.
             var szMsg = new byte[520];
-            szLastMsg?.StringToBytes(szMsg, Encoding.Unicode);
+            szLastMsg?.StringToBytes(szMsg, Encoding.ASCII);
             bytes.AddRange(szMsg);
         }
 

@@ -40,6 +40,7 @@ namespace Backend.Network.ProtocolSdk
     [KnownType(typeof(Value_HealthInfo_Version))]
     [KnownType(typeof(Value_HealthInfo_Mixer_Status))]
     [KnownType(typeof(Value_HealthInfo_Network_Bandwidth))]
+    [KnownType(typeof(Value_HealthInfo_Network_Bandwidth_Mbps))]
     [KnownType(typeof(Value_HealthInfo_GPU_Temperature))]
     [KnownType(typeof(Value_HealthInfo_AJA_Status))]
     [KnownType(typeof(Value_HealthInfo_HDD_Status))]
