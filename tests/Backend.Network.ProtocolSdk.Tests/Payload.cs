@@ -20,10 +20,14 @@ internal sealed class Payload
     public Payload U64(ulong value) => U8(BitConverter.GetBytes(value));
     public Payload F32(params float[] values) { foreach (var v in values) U8(BitConverter.GetBytes(v)); return this; }
     public Payload Ascii(string text) => U8(Encoding.ASCII.GetBytes(text));
+    public Payload Add(Payload other) => U8(other.ToArray());
+
+    /// <summary>A 4-byte count, then the entries.</summary>
+    public Payload Counted(Payload[] entries) { I32(entries.Length); foreach (var entry in entries) Add(entry); return this; }
     public byte[] ToArray() => _bytes.ToArray();
 
     /// <summary>An entry payload: a 4-byte size holding the body's length, then the body.</summary>
-    public static byte[] Sized(Payload body) => new Payload().I32(body._bytes.Count).U8(body.ToArray()).ToArray();
+    public static byte[] Sized(Payload body) => new Payload().I32(body._bytes.Count).Add(body).ToArray();
 
     /// <summary>A batch: 16-bit count, two skipped bytes, then per entry a 2-byte key slot and its payload.</summary>
     public static byte[] Batch(params (BroadcastInfoKey Key, byte[] Body)[] entries)
@@ -57,27 +61,14 @@ internal sealed class Payload
         return setting.Encode().ToArray();
     }
 
-    private static byte[] PerChannel(params Payload[] entries)
-    {
-        var body = new Payload().I32(entries.Length);
-        foreach (var entry in entries) body.U8(entry.ToArray());
-        return Sized(body);
-    }
+    /// <summary>The common payload: its size, then a count of entries.</summary>
+    public static byte[] PerChannel(params Payload[] entries) => Sized(new Payload().Counted(entries));
 
     private static Payload P() => new();
 
     private static Payload Meter(uint id, params float[] levels) => P().U32(id).U8((byte)levels.Length).F32(levels);
 
-    private static byte[] Gfx(params Payload[][] groups)
-    {
-        var body = P().I32(groups.Length);
-        foreach (var group in groups)
-        {
-            body.I32(group.Length);
-            foreach (var entry in group) body.U8(entry.ToArray());
-        }
-        return Sized(body);
-    }
+    private static byte[] Gfx(params Payload[][] groups) => PerChannel(groups.Select(group => P().Counted(group)).ToArray());
 
     /// <summary>One payload per kind, each field with its own value.</summary>
     public static readonly Dictionary<BroadcastInfoKey, byte[]> Samples = new()
@@ -128,9 +119,9 @@ internal sealed class Payload
         [BroadcastInfoKey.HealthInfo_External_TimeCode] = Sized(P().U8(1)),
         [BroadcastInfoKey.CustomInfo] = PerChannel(P().U32(2).U32(3).Ascii("k1v1x"), P().U32(0).U32(1).Ascii("z")),
         [BroadcastInfoKey.BMR_Setting] = Sized(P().U8(5).U32(1).U8(BmrSettingBlock())),
-        [BroadcastInfoKey.VuMeter_Live_Mixer_PGM] = Sized(P().U8(Meter(1, -1.5f).ToArray())
-            .I32(1).U8(Meter(2, -3f, -4f).ToArray())
-            .I32(1).U8(Meter(3, -5f).ToArray()).U8(Meter(4, -6f, -7f).ToArray()).U8(Meter(5).ToArray())),
+        [BroadcastInfoKey.VuMeter_Live_Mixer_PGM] = Sized(P().Add(Meter(1, -1.5f))
+            .Counted([Meter(2, -3f, -4f)])
+            .Counted([P().Add(Meter(3, -5f)).Add(Meter(4, -6f, -7f)).Add(Meter(5))])),
         [BroadcastInfoKey.Recorder_Close_Caption] = PerChannel(P().U8(1), P().U8(0)),
         [BroadcastInfoKey.Player_Close_Caption] = PerChannel(P().U8(0), P().U8(1)),
         [BroadcastInfoKey.CustomInfoNotify] = PerChannel(P().U32(1).U32(1).Ascii("ab")),

@@ -38,7 +38,7 @@ public class PooledDecodingTests
     {
         BackendConverter.ClearCache();
         (BroadcastInfoKey, byte[]) Status(params byte[] statuses) =>
-            (BroadcastInfoKey.Player_Status, Sized(statuses.Aggregate(new Payload().I32(statuses.Length), (p, s) => p.U32(1).U8(s))));
+            (BroadcastInfoKey.Player_Status, PerChannel(statuses.Select(status => new Payload().U32(1).U8(status)).ToArray()));
 
         var pool = DecodePooled(Enumerable.Repeat(Status(0, 0), 10).ToArray()).Cast<Value_Player_Status>().ToList();
         var slot1Array = pool[1].PlayerStatuses;
