@@ -3,7 +3,6 @@
 using Backend.Network.ProtocolSdk;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Newtonsoft.Json.Serialization;
 
 var data = File.ReadAllBytes(args[0]);
 var offset = 0;
@@ -18,15 +17,8 @@ catch (Exception e)
     return 1;
 }
 
-var settings = new JsonSerializerSettings { ContractResolver = new AllPublicMembers(), Converters = { new StringEnumConverter() } };
+var settings = new JsonSerializerSettings { Converters = { new StringEnumConverter() } };
 foreach (var notification in notifications)
     Console.WriteLine($"{notification.Key}: {JsonConvert.SerializeObject(notification, settings)}");
 Console.WriteLine($"{notifications.Count} notifications, offset {offset}");
 return 0;
-
-/// <summary>Prints every public member, also those that the data contracts leave out.</summary>
-sealed class AllPublicMembers : DefaultContractResolver
-{
-    protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization) =>
-        base.CreateProperties(type, MemberSerialization.OptOut);
-}

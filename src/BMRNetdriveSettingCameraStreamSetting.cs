@@ -44,7 +44,7 @@ namespace Backend.Network.ProtocolSdk
             offset += sizeof(int);
             // The message field always takes 520 bytes whatever the text length. Trailing NULs are
             // trimmed by BytesToString.
-            szLastMsg = bytes.BytesToString(offset, 520, Encoding.ASCII);
+            szLastMsg = bytes.BytesToString(offset, 520, Encoding.Unicode);
             offset += 520;
         }
         /// <summary>
@@ -63,7 +63,7 @@ namespace Backend.Network.ProtocolSdk
             // The zero-filled buffer keeps the field at 520 bytes even when szLastMsg is null or
             // short. The unused tail stays NUL.
             var szMsg = new byte[520];
-            szLastMsg?.StringToBytes(szMsg, Encoding.ASCII);
+            szLastMsg?.StringToBytes(szMsg, Encoding.Unicode);
             bytes.AddRange(szMsg);
         }
 

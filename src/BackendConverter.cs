@@ -505,8 +505,15 @@ public static class BackendConverter
             }
             else{
                 // Once the pool is full, the next pooled object is overwritten in place by the
-                // decode below.
+                // decode below, unless this batch already returns it: then the entry gets a new
+                // object of the same kind, so no earlier entry of the batch is overwritten.
                 notification=notificationCache.Get();
+                if (notifications.Contains(notification!))
+                {
+                    var fresh = (IBackendNotification)Activator.CreateInstance(notification!.GetType())!;
+                    fresh.Key = notification.Key;
+                    notification = fresh;
+                }
             }
             if (notification != null)
             {

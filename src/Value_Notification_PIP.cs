@@ -26,10 +26,7 @@ public sealed class Value_PiP_Status : IBackendNotification
         Key = BroadcastInfoKey.PiP_Status;
     }
 
-    /// <summary>
-    /// This property has no DataMember, unlike the other payload members, so a DataContract
-    /// serializer leaves it out.
-    /// </summary>
+    [DataMember]
     public PiPStatus[] status { get; set; } = null!;
 
     internal override void Decode(byte[] data, ref int offset)

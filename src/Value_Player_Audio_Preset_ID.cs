@@ -1,14 +1,12 @@
 using System.Runtime.Serialization;
 
 namespace Backend.Network.ProtocolSdk;
-/// <summary>
-/// The members here have no DataMember, so a DataContract serializer writes entries without these
-/// values.
-/// </summary>
 [DataContract]
 public sealed class AudioPresetID
 {
+    [DataMember]
     public CnlID CnlID { get; set; }
+    [DataMember]
     public int PresetId { get; set; }
 }
 [DataContract]

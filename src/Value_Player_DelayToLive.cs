@@ -6,11 +6,17 @@ namespace Backend.Network.ProtocolSdk;
 [DataContract]
 public sealed class DelayToLiveInfo
 {
+    [DataMember]
     public CnlID CnlId { get; set; }
+    [DataMember]
     public int Day { get; set; }
+    [DataMember]
     public byte Hour { get; set; }
+    [DataMember]
     public byte Minute { get; set; }
+    [DataMember]
     public byte Second { get; set; }
+    [DataMember]
     public byte Frame { get; set; }
 }
 

@@ -13,7 +13,7 @@ public class BmrSettingTests
         setting.cameraSetting[17].logoSetting.logoPosition = LogoPosition.bottom_right;
         var driveCamera = setting.netdriveSetting[4].keyCameras[1].cameras[17];
         driveCamera.pathValue = @"\\nas\clips";
-        driveCamera.StreamSetting.szLastMsg = "Retry 3 of 5";
+        driveCamera.StreamSetting.szLastMsg = "Retry 3 of 5 – NAS busy";
         var bytes = setting.Encode().ToArray();
 
         var decoded = new BMRSetting();
@@ -28,7 +28,7 @@ public class BmrSettingTests
         Assert.Equal(LogoPosition.bottom_right, decoded.cameraSetting[17].logoSetting.logoPosition);
         var decodedCamera = decoded.netdriveSetting[4].keyCameras[1].cameras[17];
         Assert.Equal(@"\\nas\clips", decodedCamera.pathValue);
-        Assert.Equal("Retry 3 of 5", decodedCamera.StreamSetting.szLastMsg);
+        Assert.Equal("Retry 3 of 5 – NAS busy", decodedCamera.StreamSetting.szLastMsg);
         Assert.Equal(bytes, decoded.Encode().ToArray());
     }
 }

@@ -23,9 +23,11 @@ public class PooledDecodingTests
 
         var first = DecodePooled(Enumerable.Range(0, 11).Select(DiskNumber).ToArray());
 
-        Assert.Equal(10, first.Take(10).Distinct().Count());
-        Assert.Same(first[1], first[10]);
-        Assert.Equal(10, ((Value_HealthInfo_Disk_Number)first[10]).DiskNumber);
+        Assert.Equal(11, first.Distinct().Count());
+        Assert.Equal(Enumerable.Range(0, 11), first.Select(n => ((Value_HealthInfo_Disk_Number)n).DiskNumber));
+        var reused = Assert.Single(DecodePooled(DiskNumber(11)));
+        Assert.Contains(reused, first.Take(10));
+        Assert.Equal(11, ((Value_HealthInfo_Disk_Number)reused).DiskNumber);
 
         BackendConverter.ClearCache();
         var fresh = Assert.Single(DecodePooled(DiskNumber(42)));

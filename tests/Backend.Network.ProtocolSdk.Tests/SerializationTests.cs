@@ -24,6 +24,7 @@ public class SerializationTests
         var notifications = BackendConverter.Decode(data, ref offset);
         Assert.Equal(64, notifications.Count);
 
+        var copies = new Dictionary<BroadcastInfoKey, IBackendNotification>();
         foreach (var notification in notifications)
         {
             var xml = Write(notification);
@@ -33,6 +34,13 @@ public class SerializationTests
             Assert.IsType(notification.GetType(), copy);
             Assert.Equal(notification.Key, copy.Key);
             Assert.Equal(xml, Write(copy));
+            copies[copy.Key] = copy;
         }
+
+        var delay = Assert.Single(((Value_Player_DelayToLive)copies[BroadcastInfoKey.Player_DelayToLive]).DelayToLiveInfos);
+        Assert.Equal((CnlID.ID_Replay1_2, 1, (byte)5, (byte)6, (byte)7, (byte)8), (delay.CnlId, delay.Day, delay.Hour, delay.Minute, delay.Second, delay.Frame));
+        var preset = Assert.Single(((Value_Player_Audio_Preset_ID)copies[BroadcastInfoKey.Player_AudioPresetId]).typeInfos);
+        Assert.Equal((CnlID.ID_Replay1_1, 200), (preset.CnlID, preset.PresetId));
+        Assert.Equal(new[] { 11u, 21u }, ((Value_PiP_Status)copies[BroadcastInfoKey.PiP_Status]).status.Select(view => view.FadeInDuration));
     }
 }
