@@ -18,13 +18,13 @@ public static class BackendConverter
 
         // BitConverter reads in machine byte order, so this relies on the server and client
         // sharing that order (little-endian on usual .NET targets).
-        var val = BitConverter.ToUInt16(data, offset);
+        var count = BitConverter.ToUInt16(data, offset);
         offset += 2;
         // These two header bytes are not interpreted; they only have to be stepped over so the
         // first key lands on the right byte.
         offset += 2;
 
-        for (var i = 0; i < val; i++)
+        for (var i = 0; i < count; i++)
         {
             // Only the low byte of the two-byte key slot is used as the key; the high byte is
             // skipped by the advance below.
@@ -269,12 +269,12 @@ public static class BackendConverter
     {
         var notifications = new List<IBackendNotification>();
 
-        var val = BitConverter.ToUInt16(data, offset);
+        var count = BitConverter.ToUInt16(data, offset);
         offset += 2;
         // Skips the same two uninterpreted header bytes as Decode.
         offset += 2;
 
-        for (var i = 0; i < val; i++)
+        for (var i = 0; i < count; i++)
         {
             var key = (BroadcastInfoKey)data[offset];
             // As in Decode, only the low byte of the two-byte key slot is the key.

@@ -386,12 +386,12 @@ namespace Backend.Network.ProtocolSdk
                 offset += 4;
                 // A 1-byte length prefix, so an ID holds at most 255 bytes; zero gives an empty
                 // array.
-                var column = data[offset];
+                var idLength = data[offset];
                 offset += 1;
                 // AsSpan throws ArgumentOutOfRangeException when the stated length runs past the
                 // end of the buffer, so a truncated ID fails here rather than at the count check.
-                model.PlayListId = data.AsSpan<byte>(offset, column).ToArray();
-                offset += column;
+                model.PlayListId = data.AsSpan<byte>(offset, idLength).ToArray();
+                offset += idLength;
                 PlayerPlaylistIds[i] = model;
             }
         }
@@ -444,12 +444,12 @@ namespace Backend.Network.ProtocolSdk
                 model.CnlId = (CnlID)BitConverter.ToUInt32(data, offset);
                 offset += 4;
                 // A 1-byte length prefix caps an element ID at 255 bytes.
-                var column = data[offset];
+                var idLength = data[offset];
                 offset += 1;
                 // The bytes are copied into a new array, so the model does not keep a view on the
                 // receive buffer.
-                model.ElementId = data.AsSpan<byte>(offset, column).ToArray();
-                offset += column;
+                model.ElementId = data.AsSpan<byte>(offset, idLength).ToArray();
+                offset += idLength;
                 PlayerPlaylistElementIds[i] = model;
             }
         }

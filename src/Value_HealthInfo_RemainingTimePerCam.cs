@@ -35,11 +35,11 @@ public sealed class Value_HealthInfo_RemainingTimePerCam : IBackendNotification
 
         for (int i = 0; i < count; i++)
         {
-            var remove = remainingTimes[i] ??
+            var remainingTime = remainingTimes[i] ??
                 (remainingTimes[i] = new RemainingTime());
 
-            remove.cam = (CamID)BitConverter.ToUInt32(data, offset);
-            remove.remainingSecond = BitConverter.ToUInt32(data, offset + 4);
+            remainingTime.cam = (CamID)BitConverter.ToUInt32(data, offset);
+            remainingTime.remainingSecond = BitConverter.ToUInt32(data, offset + 4);
             offset += 8;
         }
     }

@@ -50,13 +50,13 @@ public sealed class Value_Tally : IBackendNotification
             };
             offset += 8;
 
-            var encoding = data[offset] == 1;
+            var isUnicode = data[offset] == 1;
             offset++;
 
             var nameLength = BitConverter.ToUInt16(data, offset);
             offset += 2;
 
-            info.Text = encoding ?
+            info.Text = isUnicode ?
                 Encoding.Unicode.GetString(data, offset, nameLength) :
                 Encoding.ASCII.GetString(data, offset, nameLength);
             offset += 16;
