@@ -90,8 +90,8 @@ namespace Backend.Network.ProtocolSdk
     }
 
     /// <summary>
-    /// 85-byte block: 1 count byte, a 4-byte uint, then always 16 channel entries of 5 bytes (1 +
-    /// 16*4... no: 1 + 4 + 16*5 = 85).
+    /// 85-byte block: 1 count byte, a 4-byte uint, then always 16 channel entries of 5 bytes (1 + 4
+    /// + 16 × 5 = 85).
     /// </summary>
     public sealed class BMRBandwidthSetting
     {

@@ -285,7 +285,7 @@ public static class BackendConverter
             // shared by every caller of this static method.
             if (_cache.TryGetValue(key,out var found))
             {
-                notificationCache = found!;
+                notificationCache = found;
             }
             else
             {

@@ -126,8 +126,7 @@ namespace Backend.Network.ProtocolSdk
             for (var i = 0; i < nsize; ++i)
             {
                 TrainInOutEntry entry = Trains[i] == null ? new TrainInOutEntry() : Trains[i];
-                // Read as a signed int and reinterpreted as uint, so the bit pattern is kept.
-                entry.CamId = (CamID)(uint)BitConverter.ToInt32(data, offset);
+                entry.CamId = (CamID)BitConverter.ToUInt32(data, offset);
                 offset += 4;
                 entry.TrainIn = BitConverter.ToUInt64(data, offset);
                 offset += 8;

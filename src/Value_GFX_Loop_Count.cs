@@ -60,7 +60,7 @@ public sealed class Value_GFX_Loop_Count : IBackendNotification
             }
             // The count is stored with the array so consumers get the per-program count without
             // recomputing it.
-            pgmGfx!.Add(new Tuple<int, GFXLoopCnt[]>(totNumGfxPerPgm, gfxDatum));
+            pgmGfx.Add(new Tuple<int, GFXLoopCnt[]>(totNumGfxPerPgm, gfxDatum));
         }
     }
 }

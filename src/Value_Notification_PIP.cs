@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Backend.Network.ProtocolSdk;
 
 namespace Backend.Network.ProtocolSdk;
 

@@ -47,7 +47,7 @@ public sealed class Value_Player_DelayToLive : IBackendNotification
             delayToLive.CnlId = (CnlID)BitConverter.ToInt32(data, offset);
             offset += Const.SizeofInt32;
 
-            delayToLive.Day = (int)BitConverter.ToInt32(data, offset);
+            delayToLive.Day = BitConverter.ToInt32(data, offset);
             offset += Const.SizeofInt32;
 
             delayToLive.Hour = data[offset];

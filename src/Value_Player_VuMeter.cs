@@ -57,7 +57,7 @@ public sealed class Value_Player_VuMeter : IBackendNotification
             item.dbTbl = new float[item.count];
             for (int j = 0; j < item.count; j++)
             {
-                item.dbTbl![j] = BitConverter.ToSingle(data, offset);
+                item.dbTbl[j] = BitConverter.ToSingle(data, offset);
                 offset += sizeof(float);
             }
         }
