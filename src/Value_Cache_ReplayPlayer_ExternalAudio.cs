@@ -17,7 +17,7 @@ public sealed class Value_Cache_ReplayPlayer_ExternalAudio : IBackendNotificatio
         offset += Const.SizeofInt32;
         int limit = BitConverter.ToInt32(data, offset);
         offset += Const.SizeofInt32;
-        if (limit < 0 || limit > (data.Length - offset) / 16)
+        if (limit < 0 || limit > (data.Length - offset) / (2 * Const.SizeofUInt64))
             throw new ArgumentOutOfRangeException(nameof(data));
         ranges = new Range[limit];
         for (int i = 0; i < limit; i++)
@@ -25,9 +25,9 @@ public sealed class Value_Cache_ReplayPlayer_ExternalAudio : IBackendNotificatio
             ranges[i] = new Range
             {
                 currentFrameId = BitConverter.ToUInt64(data, offset),
-                outFrameId = BitConverter.ToUInt64(data, offset + 8)
+                outFrameId = BitConverter.ToUInt64(data, offset + Const.SizeofUInt64)
             };
-            offset += 16;
+            offset += 2 * Const.SizeofUInt64;
         }
     }
 }

@@ -21,7 +21,7 @@ public sealed class Value_Camera_Type : IBackendNotification
 
         uint total = BitConverter.ToUInt32(data, offset);
         offset += Const.SizeofInt32;
-        if (total > (uint)((data.Length - offset) / (Const.SizeofInt32 + 1)))
+        if (total > (uint)((data.Length - offset) / (Const.SizeofInt32 + Const.SizeofByte)))
             throw new ArgumentOutOfRangeException(nameof(data));
 
         networkingFlags = new bool[(int)total];
@@ -33,7 +33,7 @@ public sealed class Value_Camera_Type : IBackendNotification
             offset += Const.SizeofInt32;
 
             networkingFlags[cameraType] = data[offset] != 0;
-            offset += 1;
+            offset += Const.SizeofByte;
         }
     }
 }

@@ -24,7 +24,7 @@ public sealed class Value_HealthInfo_RemainingTimePerCam : IBackendNotification
         offset += Const.SizeofInt32;
         var count = BitConverter.ToInt32(data, offset);
         offset += Const.SizeofInt32;
-        if (count < 0 || count > (data.Length - offset) / 8)
+        if (count < 0 || count > (data.Length - offset) / (2 * Const.SizeofInt32))
             throw new ArgumentOutOfRangeException(nameof(data));
 
         if (remainingTimes == null || remainingTimes.Length != count)
@@ -39,8 +39,8 @@ public sealed class Value_HealthInfo_RemainingTimePerCam : IBackendNotification
                 (remainingTimes[i] = new RemainingTime());
 
             remainingTime.cam = (CamID)BitConverter.ToUInt32(data, offset);
-            remainingTime.remainingSecond = BitConverter.ToUInt32(data, offset + 4);
-            offset += 8;
+            remainingTime.remainingSecond = BitConverter.ToUInt32(data, offset + Const.SizeofInt32);
+            offset += 2 * Const.SizeofInt32;
         }
     }
 }
