@@ -508,9 +508,9 @@ public static class BackendConverter
                 // decode below, unless this batch already returns it: then the entry gets a new
                 // object of the same kind, so no earlier entry of the batch is overwritten.
                 notification=notificationCache.Get();
-                if (notifications.Contains(notification!))
+                if (notifications.Contains(notification))
                 {
-                    var fresh = (IBackendNotification)Activator.CreateInstance(notification!.GetType())!;
+                    var fresh = (IBackendNotification)Activator.CreateInstance(notification.GetType());
                     fresh.Key = notification.Key;
                     notification = fresh;
                 }
